@@ -77,7 +77,7 @@ namespace 電子文書回覧追跡ツール
                 foreach (string str in subDirs)
                 {
                     if (中断) break;
-                    if (str.Substring(str.LastIndexOf("\\") + 1).ToUpper().Contains(searchString.ToUpper()))
+                    if (str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1).ToUpper().Contains(searchString.ToUpper()))
                     {
                         this.listBox1.Items.Add(str);
                         this.listBox1.Refresh();
@@ -98,8 +98,8 @@ namespace 電子文書回覧追跡ツール
                     // Only folders whose names start with one or two digits and "_" (e.g. "03_"),
                     // or contain "!" or "！", are descended into normally; these are grouping
                     // folders, not documents.
-                    if (Regex.IsMatch(str.Substring(str.LastIndexOf("\\") + 1), @"^[0-9]{1,2}_") == true
-                        || str.Substring(str.LastIndexOf("\\") + 1).Contains("!") || str.Substring(str.LastIndexOf("\\") + 1).Contains("！"))
+                    if (Regex.IsMatch(str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1), @"^[0-9]{1,2}_") == true
+                        || str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1).Contains("!") || str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1).Contains("！"))
                     {
                         dirs.Enqueue(str);
                     }
@@ -120,7 +120,7 @@ namespace 電子文書回覧追跡ツール
                 foreach (string str in System.IO.Directory.GetFiles(currentDir.Replace("|more|", "")))
                 {
                     if (中断) break;
-                    if (str.Substring(str.LastIndexOf("\\") + 1).ToUpper().Contains(searchString.ToUpper()))
+                    if (str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1).ToUpper().Contains(searchString.ToUpper()))
                     {
                         // Shortcut files are dropped only at the normal levels; inside a "|more|"
                         // folder a matching .lnk is still listed.
@@ -229,7 +229,7 @@ namespace 電子文書回覧追跡ツール
         {
             string subpath = path.Substring(toppath.Length);
             string wkpath = subpath;
-            string[] str = wkpath.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] str = wkpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < str.Length; i++)
             {
                 if (Regex.IsMatch(str[i], @"^([0-9]{1,2}_|!|！)") == true)
@@ -251,7 +251,7 @@ namespace 電子文書回覧追跡ツール
         {
             string subpath = path.Substring(toppath.Length);
             string wkpath = subpath;
-            string[] str = wkpath.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] str = wkpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < str.Length; i++)
             {
                 if (Regex.IsMatch(str[i], @"^([0-9]{1,2}_|!|！)") == true)
@@ -262,7 +262,7 @@ namespace 電子文書回覧追跡ツール
 
                 for (int j = 0; j <= i; j++)
                 {
-                    builder.Append("\\");
+                    builder.Append(System.IO.Path.DirectorySeparatorChar);
                     builder.Append(str[j]);
                 }
                 return builder.ToString();
