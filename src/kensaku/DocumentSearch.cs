@@ -62,16 +62,16 @@ namespace kensaku
                             // A match takes the first hit in breadth-first order and is never
                             // descended into; once a name is found, a later same-named folder is
                             // treated like any other.
-                            if (!found[j] && i.Substring(i.LastIndexOf(@"\") + 1).Equals(searchfolder[j], StringComparison.OrdinalIgnoreCase))//参照中のフォルダが探しているフォルダならば
+                            if (!found[j] && i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Equals(searchfolder[j], StringComparison.OrdinalIgnoreCase))//参照中のフォルダが探しているフォルダならば
                             {
                                 found[j] = true;
                                 foundpath[j] = i;
                             }
-                            else if (Regex.IsMatch(i.Substring(i.LastIndexOf(@"\") + 1), @"^[0-9]{1,2}_"))
+                            else if (Regex.IsMatch(i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1), @"^[0-9]{1,2}_"))
                             {//フォルダ名が数字から始まっているなら、探索対象に追加
                                 queue.Enqueue(i);//未探索フォルダに追加
                             }
-                            else if (i.Substring(i.LastIndexOf(@"\") + 1).Contains("!") || i.Substring(i.LastIndexOf(@"\") + 1).Contains("！"))
+                            else if (i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Contains("!") || i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Contains("！"))
                             {
                                 queue.Enqueue(i);//未探索フォルダに追加
                             }
@@ -85,7 +85,7 @@ namespace kensaku
                     {//参照中のフォルダ内ファイルリスト
                         for (int j = 0; j < searchfolder.Count; j++)
                         {
-                            if (!found[j] && i.Substring(i.LastIndexOf(@"\") + 1).Equals(searchfolder[j], StringComparison.OrdinalIgnoreCase))//参照中のファイルが探しているファイルならば
+                            if (!found[j] && i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Equals(searchfolder[j], StringComparison.OrdinalIgnoreCase))//参照中のファイルが探しているファイルならば
                             {
                                 found[j] = true;
                                 foundpath[j] = i;
@@ -134,16 +134,16 @@ namespace kensaku
                     foreach (string i in dirs)
                     {//参照中のフォルダ内フォルダリスト
 
-                        if (i.Substring(i.LastIndexOf(@"\") + 1).Equals(searchfolder, StringComparison.OrdinalIgnoreCase))//参照中のフォルダが探しているフォルダならば
+                        if (i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Equals(searchfolder, StringComparison.OrdinalIgnoreCase))//参照中のフォルダが探しているフォルダならば
                         {
                             foundfolder = true;
                             foundpath = i;
                         }
-                        else if (Regex.IsMatch(i.Substring(i.LastIndexOf(@"\") + 1), @"^[0-9]{1,2}_"))
+                        else if (Regex.IsMatch(i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1), @"^[0-9]{1,2}_"))
                         {//フォルダ名が数字から始まっているなら、探索対象に追加
                             queue.Enqueue(i);//未探索フォルダに追加
                         }
-                        else if (i.Substring(i.LastIndexOf(@"\") + 1).Contains("!") || i.Substring(i.LastIndexOf(@"\") + 1).Contains("！"))
+                        else if (i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Contains("!") || i.Substring(i.LastIndexOf(Path.DirectorySeparatorChar) + 1).Contains("！"))
                         {
                             queue.Enqueue(i);//未探索フォルダに追加
                         }
