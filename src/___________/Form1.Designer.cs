@@ -37,6 +37,7 @@ namespace 電子文書回覧追跡ツール
             this.btn検索 = new System.Windows.Forms.Button();
             this.label文書名 = new System.Windows.Forms.Label();
             this.textBox文書名 = new System.Windows.Forms.TextBox();
+            this.labelユーザ = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -126,12 +127,23 @@ namespace 電子文書回覧追跡ツール
             this.textBox文書名.Size = new System.Drawing.Size(688, 19);
             this.textBox文書名.TabIndex = 8;
             // 
+            // labelユーザ
+            // 
+            this.labelユーザ.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelユーザ.Location = new System.Drawing.Point(472, 9);
+            this.labelユーザ.Name = "labelユーザ";
+            this.labelユーザ.Size = new System.Drawing.Size(300, 12);
+            this.labelユーザ.TabIndex = 9;
+            this.labelユーザ.Text = "labelユーザ";
+            this.labelユーザ.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            // 
             // Form1
             // 
             this.AcceptButton = this.btn検索;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(784, 245);
+            this.Controls.Add(this.labelユーザ);
             this.Controls.Add(this.textBox文書名);
             this.Controls.Add(this.label文書名);
             this.Controls.Add(this.btn検索);
@@ -162,5 +174,6 @@ namespace 電子文書回覧追跡ツール
         private System.Windows.Forms.Button btn検索;
         private System.Windows.Forms.Label label文書名;
         private System.Windows.Forms.TextBox textBox文書名;
+        private System.Windows.Forms.Label labelユーザ;
     }
 }

@@ -21,6 +21,10 @@ namespace 電子文書回覧追跡ツール
             this.label共通パラメータ.Text = CommonParameter.message;
             this.dataGridView1.DataSource = dataset1;
             this.dataGridView1.DataMember = "構成";
+            string name;
+            //ADに表示名が無いときはアカウント名を表示する
+            if (ADuser.getUserInfo(Environment.UserName, "displayName", out name) != 0) name = Environment.UserName;
+            this.labelユーザ.Text = name;
         }
 
         private void btn保存_Click(object sender, EventArgs e)
