@@ -58,6 +58,8 @@ namespace Tests
             {
                 form1.Show();
                 Assert.Equal("共通パラメータ入手先：指定された場所", モーダル.部品(form1, "label共通パラメータ").Text);
+                // Run as root, whose displayName the directory stand-in holds.
+                Assert.Equal("文書管理 太郎", モーダル.部品(form1, "labelユーザ").Text);
                 モーダル.部品(form1, "textBox検索").Text = "文書b";
                 using (モーダル.操作(f => f is 検索Form && モーダル.部品(f, "btn取込").Visible, f => ((Button)モーダル.部品(f, "btn取込")).PerformClick()))
                 {
