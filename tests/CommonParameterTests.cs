@@ -26,14 +26,14 @@ namespace Tests
         }
 
         /// <summary>Writes a parameter file of table 構成 with one row.</summary>
-        internal static void 書く(string file, string folder, string top, string untouchable = "")
+        internal static void 書く(string file, string folder, string top)
         {
             DataSet dataset = new DataSet();
             DataTable table = dataset.Tables.Add("構成");
             table.Columns.Add("共通パラメータフォルダ");
             table.Columns.Add("トップフォルダ");
             table.Columns.Add("アンタッチャブルフォルダ");
-            table.Rows.Add(folder, top, untouchable);
+            table.Rows.Add(folder, top, "");
             dataset.WriteXml(file);
         }
 
