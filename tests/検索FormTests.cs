@@ -15,9 +15,9 @@ namespace Tests
         public 検索FormTests()
         {
             share = Path.Combine(top, "共有");
-            foreach (string dir in new[] { "01_a/文書A/文書A_旧版", "!b", "その他/文書D", "その他/サブ", "共有" })
+            foreach (string dir in new[] { "01_a/分類!c/文書A/文書A_旧版", "!b", "その他/文書D", "その他/サブ", "共有" })
                 Directory.CreateDirectory(Path.Combine(top, dir));
-            foreach (string file in new[] { "01_a/文書A/文書A_本文.txt", "!b/文書B.txt", "!b/文書B.lnk", "その他/文書C.txt", "その他/文書C.lnk", "その他/サブ/文書E.txt" })
+            foreach (string file in new[] { "01_a/分類!c/文書A/文書A_本文.txt", "!b/文書B.txt", "!b/文書B.lnk", "その他/文書C.txt", "その他/文書C.lnk", "その他/サブ/文書E.txt" })
                 File.WriteAllText(Path.Combine(top, file), "");
         }
 
@@ -40,9 +40,9 @@ namespace Tests
         [Fact]
         public void searchは分類フォルダを下り見つかったフォルダには入らず通常の階層のlnkを落とす()
         {
-            Assert.Equal(new[] { "!b/文書B.txt", "01_a/文書A" }, 検索(false));
+            Assert.Equal(new[] { "!b/文書B.txt", "01_a/分類!c/文書A" }, 検索(false));
             // The search level also matches the direct contents of a document folder, .lnk included.
-            Assert.Equal(new[] { "!b/文書B.txt", "01_a/文書A", "その他/文書C.lnk", "その他/文書C.txt", "その他/文書D" }, 検索(true));
+            Assert.Equal(new[] { "!b/文書B.txt", "01_a/分類!c/文書A", "その他/文書C.lnk", "その他/文書C.txt", "その他/文書D" }, 検索(true));
         }
 
         /// <summary>
@@ -71,8 +71,12 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The document lies under 分類!c, a grouping folder with "!" inside its name: 開く and 取込
+        /// take the document folder, not the grouping folder.
+        /// </summary>
         [Fact]
-        public void 開くはアンタッチャブルフォルダの文書を作業フォルダへコピーする()
+        public void 開くはアンタッチャブルフォルダの文書を作業フォルダへコピーし取込は文書名を取る()
         {
             string copy = Path.Combine(Path.GetTempPath(), "電子文書回覧追跡ツール", "文書A");
             if (Directory.Exists(copy)) Directory.Delete(copy, true);
@@ -83,8 +87,10 @@ namespace Tests
                 Application.DoEvents();
                 // Opening the copy is the desktop's part; under Mono it ends in the "開けません" message.
                 using (モーダル.答える(DialogResult.OK)) ((Button)モーダル.部品(form, "btn開く")).PerformClick();
+                ((Button)モーダル.部品(form, "btn取込")).PerformClick();
             }
             Assert.True(File.Exists(Path.Combine(copy, "文書A_本文.txt")));
+            Assert.Equal("文書A", form1.docname);
         }
     }
 }

@@ -222,7 +222,7 @@ namespace 電子文書回覧追跡ツール
 
         /// <summary>
         /// Returns the first segment below toppath that is not a grouping name (digits plus "_", or
-        /// starting with "!"/"！"). E.g. toppath\01_x\!y\Doc\a.txt gives "Doc". Requires path to
+        /// containing "!"/"！"). E.g. toppath\01_x\!y\Doc\a.txt gives "Doc". Requires path to
         /// start with toppath; returns "" after a message when every segment is a grouping name.
         /// </summary>
         string get文書名(string path)
@@ -232,7 +232,7 @@ namespace 電子文書回覧追跡ツール
             string[] str = wkpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < str.Length; i++)
             {
-                if (Regex.IsMatch(str[i], @"^([0-9]{1,2}_|!|！)") == true)
+                if (Regex.IsMatch(str[i], @"^[0-9]{1,2}_|!|！") == true)
                 {
                     continue;
                 }
@@ -254,7 +254,7 @@ namespace 電子文書回覧追跡ツール
             string[] str = wkpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < str.Length; i++)
             {
-                if (Regex.IsMatch(str[i], @"^([0-9]{1,2}_|!|！)") == true)
+                if (Regex.IsMatch(str[i], @"^[0-9]{1,2}_|!|！") == true)
                 {
                     continue;
                 }
@@ -290,6 +290,7 @@ namespace 電子文書回覧追跡ツール
             {
                 MessageBox.Show(ex.Message);
             }
+            p.Dispose();
         }
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
