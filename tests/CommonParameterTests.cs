@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using 電子文書回覧追跡ツール;
@@ -61,7 +62,11 @@ namespace Tests
         [Fact]
         public void writeは確認のあと共有へ保存しキャンセルでは何もしない()
         {
-            DataSet dataset = CommonParameter.read();
+            // A cache that cannot be written keeps what the share gave, once, and saves to the share.
+            DataSet dataset;
+            using (new FileStream(cache, FileMode.Open, FileAccess.Read, FileShare.Read))
+                dataset = CommonParameter.read();
+            Assert.Single(dataset.Tables["構成"].Rows.Cast<DataRow>());
             dataset.Tables["構成"].Rows[0]["トップフォルダ"] = "変更";
             using (モーダル.答える(DialogResult.Cancel)) CommonParameter.write(dataset);
             Assert.DoesNotContain("変更", File.ReadAllText(Path.Combine(share, "commonparameter.xml")));

@@ -37,18 +37,20 @@ namespace 電子文書回覧追跡ツール
                 message = "共通パラメータ入手先：固定の想定サーバー";
                 folder = @"\\fileserver.example\documentcontrol";
             }
+            bool 共有読込済 = false;
             try
             {
                 dataset1 = new DataSet();
                 dataset1.ReadXml(System.IO.Path.Combine(folder, "commonparameter.xml"));
+                共有読込済 = true;
                 // A successful read of the shared file overwrites the local cache, so later runs
                 // can fall back to it.
                 using (System.IO.StreamWriter w = new System.IO.StreamWriter(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CachedCommonParameter.xml")
                                 , false, System.Text.Encoding.UTF8)) //この場合出力はBOM無しUTF-8になる。
                 {
                     bool folderEnable = false;
-                    // Retries every 1.5 seconds until the write succeeds; there is no limit, so a
-                    // write that always fails blocks here.
+                    // A failed write is passed on, not retried: a retry on the same writer would
+                    // only append to what was already written.
                     while (!folderEnable) //何故かOpenが何故か開いており,上書きが出来ない。そのため空の共有パラメータが出来てしまう。
                     {
                         try
@@ -58,15 +60,17 @@ namespace 電子文書回覧追跡ツール
                         }
                         catch
                         {
-                            System.Threading.Thread.Sleep(1500);
+                            throw;
                         }
                     }
                 }
             }
             catch (Exception)
             {
-                // Any failure reading or caching the shared file switches folder to the local
-                // directory, which write() later uses to decide which file to save.
+                // A failure only in caching the shared file keeps its data and folder; a failure
+                // reading it switches folder to the local directory, which write() later uses to
+                // decide which file to save.
+                if (共有読込済) return dataset1;
                 folder = AppDomain.CurrentDomain.BaseDirectory;
                 message = "共通パラメータ入手先：ローカルキャッシュ";
                 // Not guarded: if the cache is also missing, this throws to the caller.
@@ -89,15 +93,15 @@ namespace 電子文書回覧追跡ツール
                     // instead of the shared one.
                     if (folder == AppDomain.CurrentDomain.BaseDirectory)
                     {
-                        w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "CachedCommonParameter.xml")
-                                        , false, System.Text.Encoding.UTF8); //この場合出力はBOM無しUTF-8になる。
-                        dataset1.WriteXml(w);
+                        using (w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "CachedCommonParameter.xml")
+                                        , false, System.Text.Encoding.UTF8)) //この場合出力はBOM無しUTF-8になる。
+                            dataset1.WriteXml(w);
                     }
                     else
                     {
-                        w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "commonparameter.xml")
-                                          , false, System.Text.Encoding.UTF8); //この場合出力はBOM無しUTF-8になる。
-                        dataset1.WriteXml(w);
+                        using (w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "commonparameter.xml")
+                                          , false, System.Text.Encoding.UTF8)) //この場合出力はBOM無しUTF-8になる。
+                            dataset1.WriteXml(w);
                     }
 
                     w.Close();
