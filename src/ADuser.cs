@@ -21,8 +21,7 @@ internal static class ADuser
                 try
                 {
                     dirSearch.Filter = "(sAMAccountName=" + escapeLdapFilter(p_user) + ")";//filter用の式で(指定名=%1)のように記入する
-                    SearchResultCollection tmpResuletCollection = dirSearch.FindAll();
-
+                    using (SearchResultCollection tmpResuletCollection = dirSearch.FindAll())
                     if (tmpResuletCollection.Count != 0)
                     {
                         // Only the first value of the first matching entry is returned.
