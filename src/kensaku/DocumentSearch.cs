@@ -28,18 +28,18 @@ namespace kensaku
                 found.Add(false);
             }
 
-            bool foundfolder = true;
+            bool 未発見あり = true;
 
 
             Queue<string> queue = new Queue<string>();
             queue.Enqueue(toppath);//最上位フォルダのパスを予約路地する
             // Stops as soon as every name is found or the queue runs dry; an empty searchfolder
             // list still scans the top folder once.
-            while (foundfolder && queue.Count > 0)
+            while (未発見あり && queue.Count > 0)
             {//未発見があり、キューがなくなるまで繰り返し
 
                 string path = queue.Dequeue();//キューから取得して探索済みフォルダから削除/参照パスにセット
-                bool error = true;
+                bool success = true;
                 string[] dirs = null;
                 try
                 {
@@ -49,10 +49,10 @@ namespace kensaku
                 {
                     // A folder that cannot be listed is reported and skipped, and the search goes
                     // on with the rest of the queue.
-                    error = false;
+                    success = false;
                     MessageBox.Show("以下のフォルダはアクセスエラーとなります。ＯＫを答え飛ばして検索を進めて下さい。" + System.Environment.NewLine + path.Replace("|more|",""));
                 }
-                if (error)
+                if (success)
                 {//フォルダ
                     foreach (string i in dirs)
                     {//参照中のフォルダ内フォルダリスト
@@ -95,10 +95,10 @@ namespace kensaku
                 }
 
                 //全部見つかったかのチェック
-                foundfolder = false;
+                未発見あり = false;
                 foreach (bool i in found)
                 {
-                    if (!i) foundfolder = true;
+                    if (!i) 未発見あり = true;
                 }
             }
 
@@ -118,7 +118,7 @@ namespace kensaku
             {//キューがなくなるまで繰り返し
 
                 string path = queue.Dequeue();//キューから取得して探索済みフォルダから削除/参照パスにセット
-                bool error = true;
+                bool success = true;
                 string[] dirs = null;
                 try
                 {
@@ -126,10 +126,10 @@ namespace kensaku
                 }
                 catch
                 {
-                    error = false;
+                    success = false;
                     MessageBox.Show("以下のフォルダはアクセスエラーとなります。ＯＫを答え飛ばして検索を進めて下さい。" + System.Environment.NewLine + path.Replace("|more|", ""));
                 }
-               if (error)
+               if (success)
                 {//フォルダ
                     foreach (string i in dirs)
                     {//参照中のフォルダ内フォルダリスト
