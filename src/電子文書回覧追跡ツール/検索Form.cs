@@ -98,7 +98,7 @@ namespace 電子文書回覧追跡ツール
                     // Only folders whose names start with one or two digits and "_" (e.g. "03_"),
                     // or contain "!" or "！", are descended into normally; these are grouping
                     // folders, not documents.
-                    if (Regex.IsMatch(str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1), @"^[0-9]{1,2}_") == true
+                    if (Regex.IsMatch(str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1), @"^[0-9]{1,2}_")
                         || str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1).Contains("!") || str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1).Contains("！"))
                     {
                         dirs.Enqueue(str);
@@ -228,11 +228,10 @@ namespace 電子文書回覧追跡ツール
         string get文書名(string path)
         {
             string subpath = path.Substring(toppath.Length);
-            string wkpath = subpath;
-            string[] str = wkpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
+            string[] str = subpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < str.Length; i++)
             {
-                if (Regex.IsMatch(str[i], @"^[0-9]{1,2}_|!|！") == true)
+                if (Regex.IsMatch(str[i], @"^[0-9]{1,2}_|!|！"))
                 {
                     continue;
                 }
@@ -250,11 +249,10 @@ namespace 電子文書回覧追跡ツール
         string get文書パス(string path)
         {
             string subpath = path.Substring(toppath.Length);
-            string wkpath = subpath;
-            string[] str = wkpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
+            string[] str = subpath.Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < str.Length; i++)
             {
-                if (Regex.IsMatch(str[i], @"^[0-9]{1,2}_|!|！") == true)
+                if (Regex.IsMatch(str[i], @"^[0-9]{1,2}_|!|！"))
                 {
                     continue;
                 }
