@@ -48,21 +48,7 @@ namespace 電子文書回覧追跡ツール
                 using (System.IO.StreamWriter w = new System.IO.StreamWriter(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CachedCommonParameter.xml")
                                 , false, System.Text.Encoding.UTF8)) //この場合出力はBOM無しUTF-8になる。
                 {
-                    bool folderEnable = false;
-                    // A failed write is passed on, not retried: a retry on the same writer would
-                    // only append to what was already written.
-                    while (!folderEnable) //何故かOpenが何故か開いており,上書きが出来ない。そのため空の共有パラメータが出来てしまう。
-                    {
-                        try
-                        {
-                            dataset1.WriteXml(w);
-                            folderEnable = true;
-                        }
-                        catch
-                        {
-                            throw;
-                        }
-                    }
+                    dataset1.WriteXml(w);
                 }
             }
             catch (Exception)
@@ -88,23 +74,21 @@ namespace 電子文書回覧追跡ツール
             {//ローカルキャッシュがフォルダ欄にあるとき
                 try
                 {
-                    System.IO.StreamWriter w;
                     // When read() fell back to the cache, saving goes to the local cache file
                     // instead of the shared one.
                     if (folder == AppDomain.CurrentDomain.BaseDirectory)
                     {
-                        using (w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "CachedCommonParameter.xml")
+                        using (System.IO.StreamWriter w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "CachedCommonParameter.xml")
                                         , false, System.Text.Encoding.UTF8)) //この場合出力はBOM無しUTF-8になる。
                             dataset1.WriteXml(w);
                     }
                     else
                     {
-                        using (w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "commonparameter.xml")
+                        using (System.IO.StreamWriter w = new System.IO.StreamWriter(System.IO.Path.Combine(folder, "commonparameter.xml")
                                           , false, System.Text.Encoding.UTF8)) //この場合出力はBOM無しUTF-8になる。
                             dataset1.WriteXml(w);
                     }
 
-                    w.Close();
                     System.Windows.Forms.MessageBox.Show("共通パラメータ(commonparameter.xml)を\r" + folder + "\rへ保存しました");
                 }
                 catch (Exception e)
